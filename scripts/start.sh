@@ -4,7 +4,7 @@
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 run=$root/.run
-mkdir -p "$run/tmp" "$run/mail"
+mkdir -p "$run/tmp" "$run/mail/new" "$run/mail/cur" "$run/mail/tmp"
 
 need=()
 command -v mono >/dev/null || need+=(mono-complete)
@@ -23,7 +23,7 @@ pg_ctlcluster $cluster status >/dev/null 2>&1 || pg_ctlcluster $cluster start
 sql() { su postgres -c "psql -v ON_ERROR_STOP=1 -tAc \"$1\""; }
 [ "$(sql "SELECT 1 FROM pg_roles WHERE rolname='sobreee'")" = 1 ] || sql "CREATE ROLE sobreee LOGIN PASSWORD 'sobreee'"
 [ "$(sql "SELECT 1 FROM pg_database WHERE datname='sobreee'")" = 1 ] || sql "CREATE DATABASE sobreee OWNER sobreee"
-PGPASSWORD=sobreee psql -h localhost -U sobreee -d sobreee -q -v ON_ERROR_STOP=1 -f "$root/db/schema.sql"
+PGPASSWORD=sobreee PGOPTIONS='--client-min-messages=warning' psql -h localhost -U sobreee -d sobreee -q -v ON_ERROR_STOP=1 -f "$root/db/schema.sql"
 
 # The SMTP sink: each message lands as a file in .run/mail/new.
 if ! (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null; then

@@ -60,7 +60,7 @@ namespace GeneXus.WebControls
       }
    }
 
-   // props: "edit" {name, value, text, link}; "bitmap" {name, url, event}; "checkbox" {name, value, checked value, visible};
+   // props: "edit" {name, value, link}; "bitmap" {name, url, event}; "checkbox" {name, value, checked value, visible};
    // "combobox" {name, value, GXCombobox}.
    public class GXWebRow
    {
@@ -78,8 +78,8 @@ namespace GeneXus.WebControls
          else if (type == "combobox")
             shown = HttpUtility.HtmlEncode(((GXCombobox)props[2]).getDescription(value));
          else
-            shown = (string)props[3] == "" ? HttpUtility.HtmlEncode((string)props[2]) :
-               "<a href=\"" + HttpUtility.HtmlAttributeEncode((string)props[3]) + "\">" + HttpUtility.HtmlEncode((string)props[2]) + "</a>";
+            shown = (string)props[2] == "" ? HttpUtility.HtmlEncode(value) :
+               "<a href=\"" + HttpUtility.HtmlAttributeEncode((string)props[2]) + "\">" + HttpUtility.HtmlEncode(value) + "</a>";
          bool visible = type != "checkbox" || Convert.ToInt32(props[3]) != 0;
          Html.Append("<td" + (visible ? "" : " hidden") + ">" + shown + "<input type=\"hidden\" name=\"" + name + "\" value=\"" + a + "\"></td>");
          Values[name] = value;
