@@ -26,15 +26,14 @@ sql() { su postgres -c "psql -v ON_ERROR_STOP=1 -tAc \"$1\""; }
 PGPASSWORD=sobreee PGOPTIONS='--client-min-messages=warning' psql -h localhost -U sobreee -d sobreee -q -v ON_ERROR_STOP=1 -f "$root/db/schema.sql"
 
 # The SMTP sink: each message lands as a file in .run/mail/new.
-if ! (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null; then
-   nohup /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$run/mail" >"$run/smtp.log" 2>&1 &
-fi
+pkill -f "aiosmtpd -n -l 127.0.0.1:2525" || true
+nohup /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$run/mail" >"$run/smtp.log" 2>&1 &
 
 dotnet build "$root/src" -nologo -v q
 
 # The site: fastcgi-mono-server4 behind nginx.
 pkill -f fastcgi-mono-server4 || true
-[ -f "$run/nginx.pid" ] && nginx -c "$run/nginx.conf" -s stop 2>/dev/null || true
+pkill -f '\.run/nginx\.conf' || true
 sleep 1
 nohup fastcgi-mono-server4 /applications=/:"$root/web" /socket=tcp:127.0.0.1:9000 >"$run/fastcgi.log" 2>&1 &
 cat >"$run/nginx.conf" <<CONF
