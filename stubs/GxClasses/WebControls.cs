@@ -72,7 +72,7 @@ namespace GeneXus.WebControls
          string name = (string)props[0], value = (string)props[1], a = HttpUtility.HtmlAttributeEncode(value), shown;
          if (type == "bitmap")
             shown = (string)props[2] == "" ? "<img src=\"" + a + "\" alt=\"\">" :
-               "<button type=\"submit\" name=\"_EventName\" value=\"" + props[2] + "\"><img src=\"" + a + "\" alt=\"\"></button>";
+               "<button type=\"submit\" name=\"_EventName\" value=\"" + HttpUtility.HtmlAttributeEncode((string)props[2]) + "\"><img src=\"" + a + "\" alt=\"\"></button>";
          else if (type == "checkbox")
             shown = "<input type=\"checkbox\" disabled" + (value == (string)props[2] ? " checked" : "") + ">";
          else if (type == "combobox")
