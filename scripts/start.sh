@@ -10,7 +10,7 @@ need=()
 command -v mono >/dev/null || need+=(mono-complete)
 command -v fastcgi-mono-server4 >/dev/null || need+=(mono-fastcgi-server4)
 command -v nginx >/dev/null || need+=(nginx-light)
-command -v pg_ctlcluster >/dev/null || need+=(postgresql)
+ls /usr/lib/postgresql/*/bin/postgres >/dev/null 2>&1 || need+=(postgresql)
 /usr/bin/python3 -c 'import aiosmtpd' 2>/dev/null || need+=(python3-aiosmtpd)
 if [ ${#need[@]} -gt 0 ]; then
    apt-get update -q
@@ -18,6 +18,7 @@ if [ ${#need[@]} -gt 0 ]; then
 fi
 
 # PostgreSQL, the role and the database, the schema.
+[ -n "$(pg_lsclusters -h)" ] || pg_createcluster "$(ls /usr/lib/postgresql | sort -n | tail -1)" main
 cluster=$(pg_lsclusters -h | awk 'NR==1 {print $1 " " $2}')
 pg_ctlcluster $cluster status >/dev/null 2>&1 || pg_ctlcluster $cluster start
 sql() { su postgres -c "psql -v ON_ERROR_STOP=1 -tAc \"$1\""; }

@@ -52,7 +52,6 @@ namespace GeneXus.Application
       public string GetImagePath(string guid, string name, string theme) => "Resources/" + guid + ".png";
       public GxWebSession GetSession() => new GxWebSession(HttpContext.Session);
       public void WriteHtmlText(string html) => HttpContext.Response.Write(html);
-      public void SendWebValue(string text) => WriteHtmlText(HttpUtility.HtmlEncode(text));
       public void Redirect(string url) => HttpContext.Response.Redirect(url, false);
 
       public string GetMessage(string id, object[] args) =>

@@ -22,16 +22,7 @@ namespace Programs.Tests
 
       static string FindRoot(string dir) => File.Exists(Path.Combine(dir, "db", "schema.sql")) ? dir : FindRoot(Path.GetDirectoryName(dir.TrimEnd('/')));
 
-      public static void Sql(string sql)
-      {
-         using (var db = new NpgsqlConnection("Host=localhost;Database=sobreee;Username=sobreee;Password=sobreee"))
-         {
-            db.Open();
-            new NpgsqlCommand(sql, db).ExecuteNonQuery();
-         }
-      }
-
-      public static object Scalar(string sql)
+      public static object Sql(string sql)
       {
          using (var db = new NpgsqlConnection("Host=localhost;Database=sobreee;Username=sobreee;Password=sobreee"))
          {

@@ -155,7 +155,7 @@ namespace Programs.Tests
          Assert.Single(mails, m => m.Contains("filename=Sobre_2.xml") && m.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("<sobre id=\"2\"/>"))));
          Assert.Single(mails, m => m.Contains("filename=Sobre_4.xml"));
          Assert.Equal(new[] { "1", "1", Warning }, new[] { site.Row("SOBREEEENVIADO", 2), site.Row("SOBREEEENVIADO", 4), site.Row("vWARNING", 2) });
-         Assert.Equal(0L, Site.Scalar("SELECT COUNT(*) FROM BandejaSalida"));
+         Assert.Equal(0L, Site.Sql("SELECT COUNT(*) FROM BandejaSalida"));
       }
 
       [Fact]
@@ -167,8 +167,8 @@ namespace Programs.Tests
          site.Post("E'ENVIARSOBRE'.0002");
          Assert.Equal(HttpStatusCode.OK, site.Response.StatusCode);
          Assert.Equal(ErrorImage, site.Row("vWARNING", 2));
-         Assert.Equal("El sobre no tiene destinatario", Site.Scalar("SELECT SobreEEEnvioError FROM SobreEE WHERE SobreEEId = 2"));
-         Assert.Equal(1L, Site.Scalar("SELECT COUNT(*) FROM BandejaSalida WHERE SobreEEId = 2"));
+         Assert.Equal("El sobre no tiene destinatario", Site.Sql("SELECT SobreEEEnvioError FROM SobreEE WHERE SobreEEId = 2"));
+         Assert.Equal(1L, Site.Sql("SELECT COUNT(*) FROM BandejaSalida WHERE SobreEEId = 2"));
       }
 
       [Fact]
