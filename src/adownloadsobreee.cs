@@ -4,12 +4,13 @@
                      download its acknowledgements the same way, from their own column.
 */
 using System;
+using System.Web.SessionState;
 using GeneXus.Application;
 using GeneXus.Data.NTier;
 using GeneXus.Http;
 using GeneXus.Utils;
 namespace GeneXus.Programs {
-   public class adownloadsobreee : GXHttpHandler
+   public class adownloadsobreee : GXHttpHandler, IRequiresSessionState
    {
       public override void webExecute( )
       {
@@ -23,10 +24,11 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
+         new loadcontext(context ).execute( out  AV10Context) ;
          pr_default.dynParam(0, new Object[]{ new Object[]{ sXMLColumn } });
          /* Using cursor P003O2 */
          pr_default.execute(0, new Object[] {AV8EmpresaId, AV9SobreEEId});
-         if ( pr_default.getStatus(0) == 101 )
+         if ( ( pr_default.getStatus(0) == 101 ) || ( AV8EmpresaId != AV10Context.gxTpr_Empresaid ) )
          {
             context.GX_webresponse.StatusCode = 404;
          }
@@ -43,6 +45,7 @@ namespace GeneXus.Programs {
       protected string sFilePrefix = "Sobre_" ;
       private long AV8EmpresaId ;
       private long AV9SobreEEId ;
+      private SdtContext AV10Context ;
       private DataStoreProvider pr_default ;
       private string[] P003O2_AXML ;
    }

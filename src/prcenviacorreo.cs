@@ -37,6 +37,7 @@ namespace GeneXus.Programs {
          AV11SMTPSession.Host = Config.GetValueOf( "SMTPHost");
          AV11SMTPSession.Port = (int)(NumberUtil.Val( Config.GetValueOf( "SMTPPort"), "."));
          AV11SMTPSession.Sender.Address = Config.GetValueOf( "SMTPSender");
+         AV11SMTPSession.Login();
          /* Using cursor P003P2 */
          pr_default.execute(0, new Object[] {AV8EmpresaId});
          while ( (pr_default.getStatus(0) != 101) )
@@ -72,11 +73,12 @@ namespace GeneXus.Programs {
                AV10error = true;
                AV9errormsg = AV12SobreError;
                /* Using cursor P003P5 */
-               pr_default.execute(3, new Object[] {AV8EmpresaId, A236SobreEEId, AV12SobreError});
+               pr_default.execute(3, new Object[] {AV12SobreError, AV8EmpresaId, A236SobreEEId});
             }
             pr_default.readNext(0);
          }
          pr_default.close(0);
+         AV11SMTPSession.Logout();
       }
 
       public void initialize( )
@@ -121,12 +123,14 @@ namespace GeneXus.Programs {
    {
       public override Cursor[] getCursors( )
       {
-         string[] prmP003P3 = new string[] {"@AV8EmpresaId", "@A236SobreEEId", "@AV12SobreError"};
+         string[] prmP003P2 = new string[] {"@AV8EmpresaId"};
+         string[] prmP003P3 = new string[] {"@AV8EmpresaId", "@A236SobreEEId"};
+         string[] prmP003P5 = new string[] {"@AV12SobreError", "@AV8EmpresaId", "@A236SobreEEId"};
          return new Cursor[] {
-             new ForEachCursor("P003P2", "SELECT T1.SobreEEId, T2.SobreEECorreoDestinatario, T2.SobreEEXMLGenerado FROM BandejaSalida T1 INNER JOIN SobreEE T2 ON T2.EmpresaId = T1.EmpresaId AND T2.SobreEEId = T1.SobreEEId WHERE T1.EmpresaId = @AV8EmpresaId ORDER BY T1.EmpresaId, T1.SobreEEId", prmP003P3)
+             new ForEachCursor("P003P2", "SELECT T1.SobreEEId, T2.SobreEECorreoDestinatario, T2.SobreEEXMLGenerado FROM BandejaSalida T1 INNER JOIN SobreEE T2 ON T2.EmpresaId = T1.EmpresaId AND T2.SobreEEId = T1.SobreEEId WHERE T1.EmpresaId = @AV8EmpresaId ORDER BY T1.EmpresaId, T1.SobreEEId", prmP003P2)
             ,new UpdateCursor("P003P3", "UPDATE SobreEE SET SobreEEEnviado = 1, SobreEEEnvioError = NULL WHERE EmpresaId = @AV8EmpresaId AND SobreEEId = @A236SobreEEId", prmP003P3)
             ,new UpdateCursor("P003P4", "DELETE FROM BandejaSalida WHERE EmpresaId = @AV8EmpresaId AND SobreEEId = @A236SobreEEId", prmP003P3)
-            ,new UpdateCursor("P003P5", "UPDATE SobreEE SET SobreEEEnvioError = @AV12SobreError WHERE EmpresaId = @AV8EmpresaId AND SobreEEId = @A236SobreEEId", prmP003P3)
+            ,new UpdateCursor("P003P5", "UPDATE SobreEE SET SobreEEEnvioError = @AV12SobreError WHERE EmpresaId = @AV8EmpresaId AND SobreEEId = @A236SobreEEId", prmP003P5)
          };
       }
 

@@ -40,10 +40,11 @@ namespace GeneXus.Programs {
             context.wjLoc = formatLink("notauthorized.aspx") + "?" + UrlEncode(StringUtil.RTrim(AV10Pgmname));
             return;
          }
+         new loadcontext(context ).execute( out  AV13Context) ;
          Form.Caption = "Sobre " + StringUtil.LTrimStr( (decimal)(AV8SobreEEId), 18, 0);
          /* Using cursor H003M2 */
          pr_default.execute(0, new Object[] {AV7EmpresaId, AV8SobreEEId});
-         AV12Found = (bool)(pr_default.getStatus(0)!=101);
+         AV12Found = (bool)((pr_default.getStatus(0)!=101)&&(AV7EmpresaId==AV13Context.gxTpr_Empresaid));
          pr_default.close(0);
       }
 
@@ -117,6 +118,7 @@ namespace GeneXus.Programs {
       private string AV10Pgmname ;
       private bool AV11IsAuthorized ;
       private bool AV12Found ;
+      private SdtContext AV13Context ;
       private DataStoreProvider pr_default ;
       private long[] H003M2_A236SobreEEId ;
       private long[] H003M2_A1EmpresaId ;

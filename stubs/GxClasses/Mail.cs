@@ -24,6 +24,21 @@ namespace GeneXus.Mail
       public GXMailRecipient Sender = new GXMailRecipient();
       public short ErrCode;
       public string ErrDescription = "";
+      SmtpClient client;
+
+      // Opens the session that Send uses; Send fails when it is not open.
+      public short Login()
+      {
+         client = new SmtpClient(Host, Port);
+         return ErrCode = 0;
+      }
+
+      public short Logout()
+      {
+         client?.Dispose();
+         client = null;
+         return 0;
+      }
 
       public short Send(GXMailMessage message)
       {
@@ -31,8 +46,8 @@ namespace GeneXus.Mail
          ErrDescription = "";
          try
          {
+            if (client == null) throw new InvalidOperationException("The SMTP session is not logged in");
             using (MailMessage mail = new MailMessage())
-            using (SmtpClient client = new SmtpClient(Host, Port))
             {
                mail.From = new MailAddress(Sender.Address, Sender.Name);
                foreach (GXMailRecipient to in message.To) mail.To.Add(new MailAddress(to.Address, to.Name));

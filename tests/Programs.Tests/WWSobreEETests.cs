@@ -127,6 +127,7 @@ namespace Programs.Tests
       [Theory]
       [InlineData("adownloadsobreee.aspx?1,99")]
       [InlineData("adownloadacksobreee.aspx?2,3")]
+      [InlineData("adownloadsobreee.aspx?2,1000")]
       public void ADownloadOfAnEnvelopeThatIsNotThereAnswers404(string page)
       {
          Site.Seed(5);
@@ -185,6 +186,8 @@ namespace Programs.Tests
             Assert.Contains(pair, text);
          site.Get("viewsobreee.aspx?1,99,");
          Assert.Contains("No existe el sobre 99", site.Page);
+         site.Get("viewsobreee.aspx?2,1000,");
+         Assert.Contains("No existe el sobre 1000", site.Page);
       }
 
       [Fact]
