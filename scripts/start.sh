@@ -20,7 +20,12 @@ fi
 # PostgreSQL, the role and the database, the schema.
 [ -n "$(pg_lsclusters -h)" ] || pg_createcluster "$(ls /usr/lib/postgresql | sort -n | tail -1)" main
 cluster=$(pg_lsclusters -h | awk 'NR==1 {print $1 " " $2}')
-pg_ctlcluster $cluster status >/dev/null 2>&1 || pg_ctlcluster $cluster start
+# A server that is still starting or stopping (as on a machine just booted) is waited for, then started again.
+for i in $(seq 60); do
+   pg_isready -q && break
+   pg_ctlcluster $cluster start >/dev/null || true
+   sleep 1
+done
 sql() { su postgres -c "psql -v ON_ERROR_STOP=1 -tAc \"$1\""; }
 [ "$(sql "SELECT 1 FROM pg_roles WHERE rolname='sobreee'")" = 1 ] || sql "CREATE ROLE sobreee LOGIN PASSWORD 'sobreee'"
 [ "$(sql "SELECT 1 FROM pg_database WHERE datname='sobreee'")" = 1 ] || sql "CREATE DATABASE sobreee OWNER sobreee"
